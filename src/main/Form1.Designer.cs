@@ -842,7 +842,7 @@ namespace sysfontbold
             this.toolStripProfile5.Name = "toolStripProfile5";
             this.toolStripProfile5.ShowDropDownArrow = false;
             this.toolStripProfile5.Size = new System.Drawing.Size(25, 24);
-            this.toolStripProfile5.Text = "Profile4";
+            this.toolStripProfile5.Text = "Profile5";
             this.toolStripProfile5.Click += new System.EventHandler(this.toolStripProfile5_Click);
             // 
             // toolStripProfile6
@@ -855,7 +855,7 @@ namespace sysfontbold
             this.toolStripProfile6.Name = "toolStripProfile6";
             this.toolStripProfile6.ShowDropDownArrow = false;
             this.toolStripProfile6.Size = new System.Drawing.Size(25, 24);
-            this.toolStripProfile6.Text = "Profile4";
+            this.toolStripProfile6.Text = "Profile6";
             this.toolStripProfile6.Click += new System.EventHandler(this.toolStripProfile6_Click);
             // 
             // toolStripIncrease

@@ -692,6 +692,14 @@ namespace sysfontbold
 
         private void addIgnoredItems()
         {
+            LangClass.ignoredItems.Add(font1Menu.Name);
+            LangClass.ignoredItems.Add(font2Menu.Name);
+            LangClass.ignoredItems.Add(font3Menu.Name);
+            LangClass.ignoredItems.Add(font4Menu.Name);
+            LangClass.ignoredItems.Add(font5Menu.Name);
+            LangClass.ignoredItems.Add(fontDefaultMenu.Name);
+            LangClass.ignoredItems.Add(boldNormalComboBox.Name);
+            LangClass.ignoredItems.Add(lbInfo.Name);
         }
 
         private void imageButton_MouseLeave(object sender, EventArgs e)
@@ -1065,7 +1073,7 @@ namespace sysfontbold
                 {
                     if ((int)item.Tag == savedSettings.currentLanguage)
                     {
-                        item.BackgroundImage = ClassFontChange.menuBackImage(item as ToolStripMenuItem, Color.Red); ;
+                        item.BackgroundImage = ClassMyImages.menuBackImage(item as ToolStripMenuItem, Color.Red); ;
                     }
                     else item.BackgroundImage = null;
                 }
@@ -1155,7 +1163,7 @@ namespace sysfontbold
                     {
                         if (savedSettings.fontNames[i] == SystemFonts.MenuFont.Name)
                         {
-                            fontTypeMenu.DropDownItems[i].BackgroundImage = ClassFontChange.menuBackImage(fontTypeMenu.DropDownItems[i], Color.Red);
+                            fontTypeMenu.DropDownItems[i].BackgroundImage = ClassMyImages.menuBackImage(fontTypeMenu.DropDownItems[i], Color.Red);
                         }
                         else fontTypeMenu.DropDownItems[i].BackgroundImage = null;
                     }
@@ -1164,7 +1172,7 @@ namespace sysfontbold
 
                 if (ClassFontChange.defaultFont.Name == SystemFonts.MenuFont.Name)
                 {
-                    fontDefaultMenu.BackgroundImage = ClassFontChange.menuBackImage(fontDefaultMenu, Color.Red);
+                    fontDefaultMenu.BackgroundImage = ClassMyImages.menuBackImage(fontDefaultMenu, Color.Red);
                 }
                 else fontDefaultMenu.BackgroundImage = null;
             }
@@ -1237,6 +1245,7 @@ namespace sysfontbold
                 List<int> list = new List<int>();//ids of not responding processes
                 foreach (Process process in Process.GetProcesses())
                 {
+                    if (process.MainWindowHandle == IntPtr.Zero) continue;
                     if (process.Responding) continue;
                     list.Add(process.Id);
                 }
@@ -1974,9 +1983,9 @@ namespace sysfontbold
                 savedFontMenu.BackgroundImage = null;
                 startFontMenu.BackgroundImage = null;
 
-                if (fontToProfile(ClassFontChange.defaultFont) == currentFont) defaultFontMenu.BackgroundImage = ClassFontChange.menuBackImage(defaultFontMenu, Color.Red);
-                if (savedSettings.savedFont == currentFont) savedFontMenu.BackgroundImage = ClassFontChange.menuBackImage(savedFontMenu, Color.Red);
-                if (lastMenuFont == currentFont) startFontMenu.BackgroundImage = ClassFontChange.menuBackImage(startFontMenu, Color.Red);
+                if (fontToProfile(ClassFontChange.defaultFont) == currentFont) defaultFontMenu.BackgroundImage = ClassMyImages.menuBackImage(defaultFontMenu, Color.Red);
+                if (savedSettings.savedFont == currentFont) savedFontMenu.BackgroundImage = ClassMyImages.menuBackImage(savedFontMenu, Color.Red);
+                if (lastMenuFont == currentFont) startFontMenu.BackgroundImage = ClassMyImages.menuBackImage(startFontMenu, Color.Red);
             }
             catch { }
         }
