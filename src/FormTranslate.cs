@@ -23,11 +23,6 @@ namespace sysfontbold
 
         public FormTranslate()
         {
-            Load += FormTranslate_Load;
-        }
-
-        private void FormTranslate_Load(object sender, EventArgs e)
-        {
             Text = Application.ProductName + " - " + LangClass.getTextFromDict("Translate");
             Icon = Properties.Resources.iconmulti;
             Size = new Size(700, 500);

@@ -71,6 +71,7 @@ namespace sysfontbold.Tests
         //runs open, which shows a modal dialog, and hands the dialog to handle once it is up
         public static void withDialog(Action open, Action<Form> handle)
         {
+            Exception failure = null;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 100;
@@ -79,11 +80,13 @@ namespace sysfontbold.Tests
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal);
                     if (dialog == null) return;
                     timer.Stop();
-                    handle(dialog);
+                    try { handle(dialog); }
+                    catch (Exception ex) { failure = ex; dialog.Close(); }
                 };
                 timer.Start();
                 open();
             }
+            if (failure != null) throw failure;
         }
 
         public static NONCLIENTMETRICS metrics()
