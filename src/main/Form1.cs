@@ -179,15 +179,15 @@ namespace sysfontbold
 
         private void Form1_Shown(object sender, EventArgs e)
         {
+            Opacity = 1;
+            ShowInTaskbar = true;//before hiding: under Mono it maps the window again
+
             string[] clArgs = Environment.GetCommandLineArgs();
             if (clArgs.Count() > 1)
             {
                 if (clArgs[1] == autostartText) Visible = false; else Visible = true;
             }
             else Visible = true;
-
-            Opacity = 1;
-            ShowInTaskbar = true;
 
             addHotkey();
             initOk = true;
