@@ -162,7 +162,13 @@ namespace sysfontbold
         public static List<LOGFONT> getBackupLogfonts()
         {
             Dictionary<string, string> values = readBackup();
-            return fontNames.Select(name => bytesToLogfont(values[name].Substring("hex:".Length).Split(',').Select(x => Convert.ToByte(x, 16)).ToArray())).ToList();
+            return fontNames.Select(name => bytesToLogfont(hexToBytes(values[name]))).ToList();
+        }
+
+        //hex:f4,ff,... of a .reg file
+        static byte[] hexToBytes(string hex)
+        {
+            return hex.Substring("hex:".Length).Split(',').Select(x => Convert.ToByte(x, 16)).ToArray();
         }
 
         public static List<int> getBackupSizes(bool useMinimum)
@@ -271,12 +277,11 @@ namespace sysfontbold
             {
                 if (getBackupFile() == null) return false;
                 Dictionary<string, string> values = readBackup();
-                List<LOGFONT> fonts = getBackupLogfonts();
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(windowMetricsKey))
                 {
-                    for (int i = 0; i < fontNames.Length; i++)
+                    foreach (string name in fontNames)
                     {
-                        key.SetValue(fontNames[i], logfontToBytes(fonts[i]), RegistryValueKind.Binary);
+                        key.SetValue(name, hexToBytes(values[name]), RegistryValueKind.Binary);
                     }
                     foreach (string name in sizeNames)
                     {
