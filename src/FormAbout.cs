@@ -212,7 +212,6 @@ namespace sysfontbold
 			dataGridView1.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			dataGridView1.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			dataGridView1.AdvancedColumnHeadersBorderStyle.All = DataGridViewAdvancedCellBorderStyle.None;
-			dataGridView1.AutoSize = true;
 			dataGridView1.AllowUserToDeleteRows = false;
 			dataGridView1.AllowUserToAddRows = false;
 			dataGridView1.AllowUserToResizeRows = false;

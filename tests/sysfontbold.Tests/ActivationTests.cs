@@ -25,6 +25,12 @@ namespace sysfontbold.Tests
                 Assert.False(get<ToolStripStatusLabel>(form, "lbActivate").Visible);
                 formAbout.Show();
                 Assert.Equal("Trial: 30 Day", get<Label>(formAbout, "lbActivated").Text);
+                //the message loop runs with the window open: the translators grid must not keep resizing itself
+                int resizes = 0;
+                DataGridView grid = get<DataGridView>(formAbout, "dataGridView1");
+                grid.Resize += (sender, e) => { if (++resizes == 5) grid.Dock = DockStyle.None; };
+                for (int i = 0; i < 20; i++) Application.DoEvents();
+                Assert.True(resizes < 5, resizes + " resizes");
             }
             finally { close(formAbout); close(form); }
         }
