@@ -160,7 +160,7 @@ namespace sysfontbold
                                 case (int)hotkeyEnum.ApplyDefault: savedFontMenu.PerformClick(); break;
                                 case (int)hotkeyEnum.Increment: plus1Menu.PerformClick(); break;
                                 case (int)hotkeyEnum.Decrement: minus1Menu.PerformClick(); break;
-                                case (int)hotkeyEnum.ChangeBold: boldNormalMenu.PerformClick(); break;
+                                case (int)hotkeyEnum.ChangeBold: contextMenuStrip1_ItemClicked(contextMenuStrip1, new ToolStripItemClickedEventArgs(boldNormalMenu)); break;
                             }
                         }
                         catch { }
@@ -794,6 +794,7 @@ namespace sysfontbold
 
         private void Form1_Disposed(object sender, EventArgs e)
         {
+            notifyIcon1.Dispose();
             ClassFontChange.thisCloseEvent();
         }
         #endregion
@@ -1326,7 +1327,7 @@ namespace sysfontbold
 
         private void toolStripBold_Click(object sender, EventArgs e)
         {
-            boldNormalMenu.PerformClick();
+            contextMenuStrip1_ItemClicked(contextMenuStrip1, new ToolStripItemClickedEventArgs(boldNormalMenu));
         }
         #endregion
 

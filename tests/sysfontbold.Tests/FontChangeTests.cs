@@ -53,13 +53,13 @@ namespace sysfontbold.Tests
         }
 
         [Fact]
-        public void BoldNormalTrayItemSwitchesToBold()
+        public void BoldButtonSwitchesToBold()
         {
             Form1 form = startForm1();
             try
             {
                 Assert.Equal(400, metrics().lfMenuFont.lfWeight);
-                itemClicked(get<ContextMenuStrip>(form, "contextMenuStrip1"), get<ToolStripMenuItem>(form, "boldNormalMenu"));
+                get<ToolStripDropDownButton>(form, "toolStripBold").PerformClick();
                 Assert.Equal(700, metrics().lfMenuFont.lfWeight);
             }
             finally { close(form); }
