@@ -25,7 +25,7 @@ namespace sysfontbold.Tests
                 Assert.False(get<ToolStripStatusLabel>(form, "lbActivate").Visible);
                 formAbout.Show();
                 Assert.Equal("Trial: 30 Day", get<Label>(formAbout, "lbActivated").Text);
-                //the message loop runs with the window open: the translators grid must not keep resizing itself
+                //the message loop runs with the window open: the translators grid must not keep resizing itself (undocked at the fifth resize, so a loop fails the test instead of hanging it)
                 int resizes = 0;
                 DataGridView grid = get<DataGridView>(formAbout, "dataGridView1");
                 grid.Resize += (sender, e) => { if (++resizes == 5) grid.Dock = DockStyle.None; };
