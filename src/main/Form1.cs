@@ -1094,6 +1094,7 @@ namespace sysfontbold
                 FormTranslate formTranslate = new FormTranslate();
                 formTranslate.ShowDialog(this);
                 if (formTranslate.DialogResult == DialogResult.OK) LangClass.currentLanguageOut(this);
+                showActivateInfo();
                 return;
             }
             savedSettings.currentLanguage = (int)e.ClickedItem.Tag;
@@ -1953,6 +1954,7 @@ namespace sysfontbold
         {
             try
             {
+                if (e.ClickedItem is ToolStripSeparator) return;
                 int number = (int)ctxFontMenuStrip.SourceControl.Tag;
                 savedSettings.fontNames[number] = e.ClickedItem.Text;
                 savedSettings.Save();

@@ -1,7 +1,10 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 using static sysfontbold.Tests.TestHelper;
 
@@ -64,6 +67,10 @@ namespace sysfontbold.Tests
         [Fact]
         public void TranslateOkShowsTheCustomText()
         {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\sysfontbold"))
+            {
+                key.SetValue("firstStart", DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            }
             Form1 form = startForm1();
             try
             {
@@ -78,6 +85,7 @@ namespace sysfontbold.Tests
                 Assert.Equal((int)LanguagesEnum.Custom, savedSettings.currentLanguage);
                 Assert.Equal("Andere X", get<ToolStripMenuItem>(form, "othersMenu").Text);
                 Assert.Equal("Hotkeys", get<ToolStripMenuItem>(form, "hotkeysMenu").Text);
+                Assert.Equal("Activate [20]", get<ToolStripStatusLabel>(form, "lbActivate").Text);
             }
             finally { close(form); }
         }

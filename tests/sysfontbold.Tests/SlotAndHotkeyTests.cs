@@ -42,6 +42,7 @@ namespace sysfontbold.Tests
         [Fact]
         public void SlotRightClickMenuOffersTheOtherSlotsAndPutsThePickInTheSlot()
         {
+            savedSettings.fontNames[2] = savedSettings.fontNames[4] = "DejaVu Sans Mono";
             Form1 form = startForm1();
             try
             {
@@ -57,6 +58,14 @@ namespace sysfontbold.Tests
                 ctxFontMenuStrip.Close();
                 Assert.Equal("DejaVu Sans Mono", savedSettings.fontNames[0]);
                 Assert.Equal("DejaVu Sans Mono", slotLabel(form, 0).Text);
+
+                //DejaVu Serif is left only in the history, below a separator: a click on the separator changes nothing
+                call(label, typeof(Control), "WndProc", rightClick);
+                Assert.IsType<ToolStripSeparator>(ctxFontMenuStrip.Items[6]);
+                Assert.Equal("DejaVu Serif", ctxFontMenuStrip.Items[7].Text);
+                itemClicked(ctxFontMenuStrip, ctxFontMenuStrip.Items[6]);
+                ctxFontMenuStrip.Close();
+                Assert.Equal("DejaVu Sans Mono", savedSettings.fontNames[0]);
             }
             finally { close(form); }
         }
