@@ -619,8 +619,8 @@ namespace sysfontbold
         {
             try
             {
-                ClassFontChange.defaultFont = Font.FromLogFont(ClassFontChange.getBackupLogfonts()[1]);
                 lastMenuFont = savedSettings.lastMenuFont;
+                ClassFontChange.defaultFont = Font.FromLogFont(ClassFontChange.getBackupLogfonts()[1]);
             }
             catch { }
         }

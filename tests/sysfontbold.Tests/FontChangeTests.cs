@@ -69,6 +69,8 @@ namespace sysfontbold.Tests
         public void ApplySavedFontMenuAppliesTheSavedProfile()
         {
             savedSettings.savedFont = "DejaVu Sans Mono - 14 - 1";
+            savedSettings.lastMenuFont = "DejaVu Serif - 12 - 0";
+            savedSettings.restoreFontsExit = savedSettings.startWithRecent = true;
             Form1 form = startForm1();
             try
             {
@@ -77,6 +79,12 @@ namespace sysfontbold.Tests
                 Assert.Equal("DejaVu Sans Mono", menuFont.lfFaceName);
                 Assert.Equal(700, menuFont.lfWeight);
                 Assert.Equal(logFontOf(new Font("DejaVu Sans Mono", 14, FontStyle.Bold)).lfHeight, menuFont.lfHeight);
+
+                //the start font: the last used font, applied at the start
+                ToolStripMenuItem applyMenu = get<ToolStripMenuItem>(form, "applyMenu");
+                call(form, typeof(Form1), "applyMenu_DropDownOpening", applyMenu, EventArgs.Empty);
+                get<ToolStripMenuItem>(form, "startFontMenu").PerformClick();
+                Assert.Equal("DejaVu Serif", metrics().lfMenuFont.lfFaceName);
             }
             finally { close(form); }
         }
