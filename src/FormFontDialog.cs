@@ -527,6 +527,7 @@ namespace sysfontbold {
       {
        if( disposing && (components != null) )
            components.Dispose();
+       if (disposing) textBox1.Dispose(); //Mono disposes no drop-down items: the finalizer of this one crashes the program
        base.Dispose( disposing );
        }
 

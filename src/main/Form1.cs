@@ -575,6 +575,7 @@ namespace sysfontbold
                 FormFontDialog formFont = new FormFontDialog(newFont);
                 formFont.StartPosition = FormStartPosition.CenterParent;
                 formFont.ShowDialog(this);
+                formFont.Dispose();
                 if (formFont.DialogResult == DialogResult.OK)
                 {
                     if (formFont.Tag == null) return;

@@ -20,10 +20,12 @@ namespace sysfontbold.Tests
         public void SlotClickFontDialogOkStoresTheChosenFamily()
         {
             Form1 form = startForm1();
+            Form fontDialog = null;
             try
             {
                 withDialog(() => call(form, typeof(Form1), "FontLabel_Click", slotLabel(form, 0), EventArgs.Empty), dialog =>
                 {
+                    fontDialog = dialog;
                     Assert.IsType<FormFontDialog>(dialog);
                     ComboBox comboFontName = get<ComboBox>(dialog, "comboFontName");
                     Assert.Equal("DejaVu Serif", comboFontName.SelectedItem);
@@ -35,6 +37,8 @@ namespace sysfontbold.Tests
                 Assert.Equal("DejaVu Sans Mono", savedSettings.fontNames[0]);
                 Assert.Equal("DejaVu Sans Mono", slotLabel(form, 0).Text);
                 Assert.Contains("DejaVu Sans Mono", savedSettings.fontHistory.Cast<string>());
+                //disposed with the dialog: under Mono its finalizer crashes the program
+                Assert.True(get<ToolStripTextBox>(fontDialog, "textBox1").IsDisposed);
             }
             finally { close(form); }
         }
