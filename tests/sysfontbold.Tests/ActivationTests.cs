@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -38,10 +37,7 @@ namespace sysfontbold.Tests
         [Fact]
         public void ExpiredTrialDisablesTheFontChanges()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\sysfontbold"))
-            {
-                key.SetValue("firstStart", DateTime.Today.AddDays(-31).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-            }
+            trialStartedDaysAgo(31);
             Form1 form = startForm1();
             try
             {
@@ -65,10 +61,7 @@ namespace sysfontbold.Tests
         {
             Form1 form = startForm1();
             get<ToolStripDropDownButton>(form, "toolStripProfile1").PerformClick();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\sysfontbold"))
-            {
-                key.SetValue("firstStart", DateTime.Today.AddDays(-31).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-            }
+            trialStartedDaysAgo(31);
             ClassKey.checkActivated();
             close(form);
             Assert.Equal("Segoe UI", metrics().lfMenuFont.lfFaceName);

@@ -1,10 +1,7 @@
-using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 using static sysfontbold.Tests.TestHelper;
 
@@ -67,10 +64,7 @@ namespace sysfontbold.Tests
         [Fact]
         public void TranslateOkShowsTheCustomText()
         {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\sysfontbold"))
-            {
-                key.SetValue("firstStart", DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
-            }
+            trialStartedDaysAgo(10);
             Form1 form = startForm1();
             try
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -36,6 +37,15 @@ namespace sysfontbold.Tests
             savedSettings.fontNames.AddRange(new string[] { "DejaVu Serif", "DejaVu Sans Mono", "DejaVu Serif", "DejaVu Sans Mono", "DejaVu Serif" });
             savedSettings.Save();
             LangClass.languageChangedInit();
+        }
+
+        //the trial's first start, days ago
+        public static void trialStartedDaysAgo(int days)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\sysfontbold"))
+            {
+                key.SetValue("firstStart", DateTime.Today.AddDays(-days).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture));
+            }
         }
 
         public static Form1 startForm1()
