@@ -1220,12 +1220,12 @@ namespace sysfontbold
             if (rectDict != null)
             {// use backup height data
                 List<int> sizes = ClassFontChange.getBackupSizes(true);
-                ncm.iCaptionHeight = sizes[0];
-                ncm.iCaptionWidth = sizes[1];
-                ncm.iMenuHeight = sizes[2];
-                ncm.iMenuWidth = sizes[3];
-                ncm.iSMCaptionHeight = sizes[4];
-                ncm.iSMCaptionWidth = sizes[5];
+                ncm.iCaptionHeight = sizes[(int)SizeEnum.CaptionHeight];
+                ncm.iCaptionWidth = sizes[(int)SizeEnum.CaptionWidth];
+                ncm.iMenuHeight = sizes[(int)SizeEnum.MenuHeight];
+                ncm.iMenuWidth = sizes[(int)SizeEnum.MenuWidth];
+                ncm.iSMCaptionHeight = sizes[(int)SizeEnum.SmCaptionHeight];
+                ncm.iSMCaptionWidth = sizes[(int)SizeEnum.SmCaptionWidth];
             }
             ClassFontChange.setNONCLIENTMETRICS(ncm);
 
@@ -1907,7 +1907,7 @@ namespace sysfontbold
             {
                 ctxFontMenuStrip.Items.Clear();
 
-                for (int i = 0; i < 6; i++)
+                for (int i = 0; i < rowCount; i++)
                 {
                     try
                     {
