@@ -46,8 +46,8 @@ namespace sysfontbold
             Font4,
             Font5,
             FontDefault,
-            ApplySaved,
             ApplyDefault,
+            ApplySaved,
             Increment,
             Decrement,
             ChangeBold
@@ -156,8 +156,8 @@ namespace sysfontbold
                                 case (int)hotkeyEnum.Font4: font4Menu.PerformClick(); break;
                                 case (int)hotkeyEnum.Font5: font5Menu.PerformClick(); break;
                                 case (int)hotkeyEnum.FontDefault: fontDefaultMenu.PerformClick(); break;
-                                case (int)hotkeyEnum.ApplySaved: defaultFontMenu.PerformClick(); break;
-                                case (int)hotkeyEnum.ApplyDefault: savedFontMenu.PerformClick(); break;
+                                case (int)hotkeyEnum.ApplyDefault: defaultFontMenu.PerformClick(); break;
+                                case (int)hotkeyEnum.ApplySaved: savedFontMenu.PerformClick(); break;
                                 case (int)hotkeyEnum.Increment: plus1Menu.PerformClick(); break;
                                 case (int)hotkeyEnum.Decrement: minus1Menu.PerformClick(); break;
                                 case (int)hotkeyEnum.ChangeBold: contextMenuStrip1_ItemClicked(contextMenuStrip1, new ToolStripItemClickedEventArgs(boldNormalMenu)); break;
@@ -608,7 +608,7 @@ namespace sysfontbold
         {
             fontLayoutPanel.ColumnStyles.Clear();
             fontLayoutPanel.RowStyles.Clear();
-            fontLayoutPanel.Padding = new Padding(0, firstKeyId, 0, 20);
+            fontLayoutPanel.Padding = new Padding(0, 10, 0, 20);
             fontLayoutPanel.ColumnStyles.Add(new ColumnStyle());
             for (int i = 0; i < rowCount; i++)
             {
@@ -1253,13 +1253,13 @@ namespace sysfontbold
                     list.Add(process.Id);
                 }
 
-                int ID = Process.GetCurrentProcess().Id;
+                int currentId = Process.GetCurrentProcess().Id;
 
                 foreach (int id in list)
                 {
                     try
                     {
-                        if (id == ID) continue;
+                        if (id == currentId) continue;
                         Process.GetProcessById(id).Kill();
                         System.Threading.Thread.Sleep(100);
                     }
@@ -1485,10 +1485,10 @@ namespace sysfontbold
                 }
                 else
                 {
-                    string x = data.ToString();
-                    if (!string.IsNullOrWhiteSpace(x))
+                    string profile = data.ToString();
+                    if (!string.IsNullOrWhiteSpace(profile))
                     {
-                        retVal = ClassFontChange.getFontFullName(profileToFont(x));
+                        retVal = ClassFontChange.getFontFullName(profileToFont(profile));
                     }
                     else throw new Exception("empty");
                 }
