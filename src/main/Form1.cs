@@ -612,7 +612,7 @@ namespace sysfontbold
             fontLayoutPanel.ColumnStyles.Add(new ColumnStyle());
             for (int i = 0; i < rowCount; i++)
             {
-                fontLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, (float)100 / (float)rowCount));
+                fontLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f / rowCount));
             }
         }
 
@@ -1075,7 +1075,7 @@ namespace sysfontbold
                 {
                     if ((int)item.Tag == savedSettings.currentLanguage)
                     {
-                        item.BackgroundImage = ClassMyImages.menuBackImage(item as ToolStripMenuItem, Color.Red); ;
+                        item.BackgroundImage = ClassMyImages.menuBackImage(item, Color.Red);
                     }
                     else item.BackgroundImage = null;
                 }
