@@ -16,7 +16,7 @@ namespace sysfontbold
 	{
 		private static Settings savedSettings = Properties.Settings.Default;
 		private AboutEnum startMode;
-		int imageIndex = (int)cellIndexEnum.Imnage;
+		int imageIndex = (int)cellIndexEnum.Image;
 		int nameIndex = (int)cellIndexEnum.Name;
 		int languageIndex = (int)cellIndexEnum.Language;
 		int infoIndex = (int)cellIndexEnum.Info;
@@ -50,7 +50,7 @@ namespace sysfontbold
 
 		enum cellIndexEnum
 		{
-			Imnage,
+			Image,
 			Name,
 			Language,
 			Info
@@ -160,7 +160,7 @@ namespace sysfontbold
 			try
 			{
 				initDataGridView1();
-				panelsList[1].Controls.Add(dataGridView1); //Translators
+				panelsList[(int)AboutEnum.Translators].Controls.Add(dataGridView1);
 			}
 			catch
 			{
@@ -397,7 +397,7 @@ namespace sysfontbold
 		{
 			try
 			{
-				Form parent = (Form1)Application.OpenForms["Form1"];
+				Form parent = Application.OpenForms["Form1"];
 				this.Location = new Point(parent.Location.X + parent.Width / 2 - this.Width / 2, parent.Location.Y + parent.Height / 2 - this.Height / 2);
 			}
 			catch { }
@@ -507,7 +507,7 @@ namespace sysfontbold
 			Theme.setFontSize(this);
 			contextMenuStrip1.Font = Theme.getFont(contextMenuStrip1);
 			menuStrip1.Font = Theme.getFont(menuStrip1);
-			int size = FormAbout.reActivateDays;
+			int size = 15;
 			llProductName.Font = new Font(this.Font.FontFamily, size, FontStyle.Bold);
 			llCompanyName.Font = new Font(this.Font.FontFamily, size, FontStyle.Bold);
 			llProductNameAbout.Font = this.llProductName.Font;
