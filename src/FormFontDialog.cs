@@ -177,10 +177,10 @@ namespace sysfontbold {
       fontItemsMenu.Text = LangClass.getTextFromDict("fontItemsMenu") + ": " + comboFontName.Items.Count;
                                   
       //привести размер текущего шрифта к целочисленному
-      int hi = (int)Math.Round(currentFont.SizeInPoints);
-      if (hi < 9) hi = 9;
-      if (hi > 24) hi = 24;
-      nudFontSize.Value = hi;
+      int size = (int)Math.Round(currentFont.SizeInPoints);
+      if (size < 9) size = 9;
+      if (size > 24) size = 24;
+      nudFontSize.Value = size;
       cbBold.Checked = currentFont.Bold;    
       }
     //цветовая тема
