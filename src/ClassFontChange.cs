@@ -221,7 +221,7 @@ namespace sysfontbold
         }
 
         //puts six sizes in SizeEnum order into the metrics
-        static void setSizes(ref NONCLIENTMETRICS ncm, List<int> sizes)
+        public static void setSizes(ref NONCLIENTMETRICS ncm, List<int> sizes)
         {
             ncm.iCaptionHeight = sizes[(int)SizeEnum.CaptionHeight];
             ncm.iCaptionWidth = sizes[(int)SizeEnum.CaptionWidth];

@@ -1219,13 +1219,7 @@ namespace sysfontbold
             ncm.lfStatusFont = logFont;
             if (rectDict != null)
             {// use backup height data
-                List<int> sizes = ClassFontChange.getBackupSizes(true);
-                ncm.iCaptionHeight = sizes[(int)SizeEnum.CaptionHeight];
-                ncm.iCaptionWidth = sizes[(int)SizeEnum.CaptionWidth];
-                ncm.iMenuHeight = sizes[(int)SizeEnum.MenuHeight];
-                ncm.iMenuWidth = sizes[(int)SizeEnum.MenuWidth];
-                ncm.iSMCaptionHeight = sizes[(int)SizeEnum.SmCaptionHeight];
-                ncm.iSMCaptionWidth = sizes[(int)SizeEnum.SmCaptionWidth];
+                ClassFontChange.setSizes(ref ncm, ClassFontChange.getBackupSizes(true));
             }
             ClassFontChange.setNONCLIENTMETRICS(ncm);
 
