@@ -76,8 +76,9 @@ namespace sysfontbold
             {
                 Bitmap MyImg = new Bitmap(image);
                 using (Graphics graph = Graphics.FromImage(MyImg))
+                using (Pen pen = new Pen(color))
                 {
-                  graph.DrawRectangle(new Pen(color), 0, 0, image.Width - 1, image.Height - 1);
+                  graph.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
                 }
                 return MyImg;
             }
@@ -188,12 +189,14 @@ namespace sysfontbold
                         new[] { r, gg, b, 0, 1f }
                 });
 
-                ImageAttributes imageAttributes = new ImageAttributes();
-                imageAttributes.SetColorMatrix(colorMatrix);
+                using (ImageAttributes imageAttributes = new ImageAttributes())
+                {
+                    imageAttributes.SetColorMatrix(colorMatrix);
 
-                g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height),
-                            0, 0, bmp.Width, bmp.Height,
-                            GraphicsUnit.Pixel, imageAttributes);
+                    g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height),
+                                0, 0, bmp.Width, bmp.Height,
+                                GraphicsUnit.Pixel, imageAttributes);
+                }
             }
 
             return result;

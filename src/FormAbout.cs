@@ -365,6 +365,7 @@ namespace sysfontbold
 
 			foreach (ToolStripMenuItem menu in menuItemsList)
 			{
+				menu.BackgroundImage?.Dispose();
 				if ((AboutEnum)menu.Tag == aboutEnum)
 				{
 					menu.BackgroundImage = menuBackImage(menu, Color.Red);

@@ -903,9 +903,11 @@ namespace sysfontbold
                 new float[] {0,0,0,1,0},
                 new float[] {r,gc,b,0, 1}
                 });
-                System.Drawing.Imaging.ImageAttributes ia = new System.Drawing.Imaging.ImageAttributes();
-                ia.SetColorMatrix(cm);
-                g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, ia);
+                using (System.Drawing.Imaging.ImageAttributes ia = new System.Drawing.Imaging.ImageAttributes())
+                {
+                    ia.SetColorMatrix(cm);
+                    g.DrawImage(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, bmp.Width, bmp.Height, GraphicsUnit.Pixel, ia);
+                }
             }
             return bmp2;
         }
@@ -1023,9 +1025,13 @@ namespace sysfontbold
         {
             try
             {
+                Image oldIcon = toolStripTop.Image;
                 TopMost = !TopMost;
                 setTopIcon();
-                toolStripTop.Image = ChangeToColor(new Bitmap(toolStripTop.Image), this.ForeColor);
+                using (Image topIcon = toolStripTop.Image)
+                using (Bitmap topCopy = new Bitmap(topIcon))
+                    toolStripTop.Image = ChangeToColor(topCopy, this.ForeColor);
+                oldIcon.Dispose();
             }
             catch { }
         }
@@ -1921,8 +1927,10 @@ namespace sysfontbold
                     try
                     {
                         if (panelStructArray.Any(x => x.FontLabel.Text == item)) continue;
-                        Font itemFont = new Font(item, 12, FontStyle.Bold);
-                        if (!itemFont.Name.Equals(item)) continue;
+                        using (Font itemFont = new Font(item, 12, FontStyle.Bold))
+                        {
+                            if (!itemFont.Name.Equals(item)) continue;
+                        }
                         list.Add(item);
                     }
                     catch { }

@@ -30,6 +30,12 @@ namespace sysfontbold.Tests
                 grid.Resize += (sender, e) => { if (++resizes == 5) grid.Dock = DockStyle.None; };
                 for (int i = 0; i < 20; i++) Application.DoEvents();
                 Assert.True(resizes < 5, resizes + " resizes");
+                //a panel switch from the menu releases the marker drawn under the menu it leaves
+                ToolStripMenuItem activationMenu = get<ToolStripMenuItem>(formAbout, "activationMenu");
+                System.Drawing.Image marker = activationMenu.BackgroundImage;
+                itemClicked(get<MenuStrip>(formAbout, "menuStrip1"), get<ToolStripMenuItem>(formAbout, "aboutMenu"));
+                Assert.Null(activationMenu.BackgroundImage);
+                Assert.Throws<ArgumentException>(() => marker.Width);
             }
             finally { close(formAbout); close(form); }
         }

@@ -89,5 +89,22 @@ namespace sysfontbold.Tests
             }
             finally { close(form); }
         }
+
+        [Fact]
+        public void TopButtonTogglesAlwaysOnTopAndReleasesTheOldIcon()
+        {
+            Form1 form = startForm1();
+            try
+            {
+                ToolStripDropDownButton toolStripTop = get<ToolStripDropDownButton>(form, "toolStripTop");
+                Image oldIcon = toolStripTop.Image;
+                toolStripTop.PerformClick();
+                Assert.True(form.TopMost);
+                Assert.Throws<System.ArgumentException>(() => oldIcon.Width);
+                toolStripTop.PerformClick();
+                Assert.False(form.TopMost);
+            }
+            finally { close(form); }
+        }
     }
 }
