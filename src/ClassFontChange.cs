@@ -376,8 +376,10 @@ namespace sysfontbold
 
         public static bool areYouSure(string text, Form owner)
         {
-            FormMessage formMessage = new FormMessage(text, LangClass.getTextFromDict("Areyousure"), true, owner);
-            return formMessage.ShowDialog(owner) == DialogResult.OK;
+            using (FormMessage formMessage = new FormMessage(text, LangClass.getTextFromDict("Areyousure"), true, owner))
+            {
+                return formMessage.ShowDialog(owner) == DialogResult.OK;
+            }
         }
         #endregion
     }

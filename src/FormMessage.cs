@@ -63,8 +63,10 @@ namespace sysfontbold
         public static void ExceptionTextOut(Exception ex)
         {
             string message = ex.Message + Environment.NewLine + Environment.NewLine + LangClass.getTextFromDict("CopyInfoClipboard");
-            FormMessage formMessage = new FormMessage(LangClass.getTextFromDict("ErrorText"), message, true, null);
-            if (formMessage.ShowDialog() == DialogResult.OK) Clipboard.SetText(ex.ToString());
+            using (FormMessage formMessage = new FormMessage(LangClass.getTextFromDict("ErrorText"), message, true, null))
+            {
+                if (formMessage.ShowDialog() == DialogResult.OK) Clipboard.SetText(ex.ToString());
+            }
         }
     }
 }

@@ -106,5 +106,26 @@ namespace sysfontbold.Tests
             }
             finally { close(form); }
         }
+
+        [Fact]
+        public void ResetSettingsAsksThenResetsAndCloses()
+        {
+            savedSettings.darkTheme = true;
+            Form1 form = startForm1();
+            Form prompt = null;
+            try
+            {
+                withDialog(() => get<ToolStripMenuItem>(form, "resetSettingsMenu").PerformClick(), dialog =>
+                {
+                    prompt = dialog;
+                    Assert.IsType<FormMessage>(dialog);
+                    dialog.DialogResult = DialogResult.OK;
+                });
+                Assert.False(savedSettings.darkTheme);
+                Assert.False(form.Visible);
+                Assert.True(prompt.IsDisposed);
+            }
+            finally { close(form); }
+        }
     }
 }
