@@ -106,7 +106,7 @@ namespace sysfontbold {
       try
         //выбрать шрифт
        {
-        string fullFontName = comboFontName.SelectedItem.ToString();
+        string fullFontName = comboFontName.SelectedItem?.ToString() ?? currentFont.FontFamily.Name;
         //жирный или обычный стиль
         FontStyle fs = FontStyle.Regular;
         if (cbBold.Checked) fs = FontStyle.Bold;
