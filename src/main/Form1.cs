@@ -1079,6 +1079,7 @@ namespace sysfontbold
                 if (item.Tag == null) continue;
                 try
                 {
+                    item.BackgroundImage?.Dispose();
                     if ((int)item.Tag == savedSettings.currentLanguage)
                     {
                         item.BackgroundImage = ClassMyImages.menuBackImage(item, Color.Red);
@@ -1170,6 +1171,7 @@ namespace sysfontbold
                 {
                     try
                     {
+                        fontTypeMenu.DropDownItems[i].BackgroundImage?.Dispose();
                         if (savedSettings.fontNames[i] == SystemFonts.MenuFont.Name)
                         {
                             fontTypeMenu.DropDownItems[i].BackgroundImage = ClassMyImages.menuBackImage(fontTypeMenu.DropDownItems[i], Color.Red);
